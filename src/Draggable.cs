@@ -41,11 +41,14 @@ public class Draggable : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDra
         Debug.Log("OnBeginDrag");
         // Saved before the turn check so off-turn drags can still snap back to it.
         donulecekkonum = new Vector2(transform.position.x, transform.position.y);
+        int hangikolonunustunde = dropzone.hangikolonabirakildi(transform.position.x, transform.position.y);
+        // Set before the turn check too: the off-turn paths mark this cell taken again, and must not
+        // mark the origin of an earlier move instead.
+        dropzone.ayrilmadanoncekikolon = hangikolonunustunde;
         if (kullanicidurum.oyunsirasikimde != PhotonNetwork.player.ID)
         {
             return;
         }
-        int hangikolonunustunde = dropzone.hangikolonabirakildi(transform.position.x, transform.position.y);
         
         dropzone.OynanabilirAlan(hangikolonunustunde);
         oncekidikey = dropzone.bulundugusutun(hangikolonunustunde);
@@ -54,7 +57,6 @@ public class Draggable : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDra
         oncekikolonno = hangikolonunustunde;
        
         Debug.Log("Ayrilmadan Önceki kolon ="+hangikolonunustunde);
-        dropzone.ayrilmadanoncekikolon = hangikolonunustunde;
         // The origin stays marked free only for the drag; every rejection path sets it back to
         // true.
         dropzone.slotposition[hangikolonunustunde] = false;
