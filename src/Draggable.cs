@@ -104,9 +104,9 @@ public class Draggable : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDra
             return;
         }
 
-        // Rejects a drop on an occupied cell or more than two cells away on either axis. The
-        // origin is re-marked occupied, undoing its release in OnBeginDrag.
-        if (dropzone.slotposition[hangikolonabirakildi] == true || Mathf.Abs(oncekidikey - dikey) > 2 || Mathf.Abs(oncekiyatay - yatay) > 2)
+        // Rejects a drop on an occupied cell, on the piece's own cell or more than two cells away on
+        // either axis. The origin is re-marked occupied, undoing its release in OnBeginDrag.
+        if (dropzone.slotposition[hangikolonabirakildi] == true || hangikolonabirakildi == oncekikolonno || Mathf.Abs(oncekidikey - dikey) > 2 || Mathf.Abs(oncekiyatay - yatay) > 2)
         {
 
             transform.parent = GameObject.Find("istaka").transform;

@@ -111,6 +111,7 @@ public class GameTests
         Lay(72, 1, 64, 1, 0, 2);
         Example.Drag(72, 64);
         Example.Drag(72, 48);
+        Example.Drag(72, 72);
         Assert.Equal("Bu Alana Oynayamazsın!", Text("uyarimesaji"));
         Assert.Equal(('G', 'G', '.', 1), (At(72), At(64), At(48), Turn()));
         // The origin is taken again, so another piece can't land there and it can still move.
