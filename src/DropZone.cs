@@ -199,6 +199,8 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         {
             tasrengi = string.Empty;
             Debug.Log("xxcc");
+            // Owned by neither player: the cell stays empty.
+            return;
         }
         Debug.Log(tasrengi);
         var sprite = Resources.Load<Sprite>("resimler/" + tasrengi);
