@@ -272,10 +272,10 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
     /// </summary>
     public int hangikolonabirakildi(float x, float y)
     {
-        // Column bands are 90/800 of the screen width wide, starting at 118/800. The y thresholds
-        // are halfway between row centres. For example, 907.85 = 949 − 82.3/2. Rows are tested
-        // top-down, so the first threshold passed wins.
-        if (x < (Screen.width * 118 / 800))
+        // Column bands and y thresholds are halfway between cell centres. For example, 120.1 = 73 +
+        // 94.2/2 and 907.85 = 949 − 82.3/2. Rows are tested top-down, so the first threshold passed
+        // wins.
+        if (x < (Screen.width * 120.1f / 800f))
         {
             if (y >= (Screen.width * 907.85f / 800f))
                 return 0;
@@ -299,7 +299,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
                 return 72;
             return 0;
         }
-        else if (x >= (Screen.width * 118 / 800) && x < (Screen.width * 208 / 800))
+        else if (x >= (Screen.width * 120.1f / 800f) && x < (Screen.width * 214.3f / 800f))
         {
             if (y >= (Screen.width * 907.85f / 800f))
                 return 1;
@@ -323,7 +323,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
                 return 73;
             return 0;
         }
-        else if (x >= (Screen.width * 208 / 800) && x < (Screen.width * 298 / 800))
+        else if (x >= (Screen.width * 214.3f / 800f) && x < (Screen.width * 308.5f / 800f))
         {
             if (y >= (Screen.width * 907.85f / 800f))
                 return 2;
@@ -347,7 +347,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
                 return 74;
             return 0;
         }
-        else if (x >= (Screen.width * 298 / 800) && x < (Screen.width * 388 / 800))
+        else if (x >= (Screen.width * 308.5f / 800f) && x < (Screen.width * 402.7f / 800f))
         {
             if (y >= (Screen.width * 907.85f / 800f))
                 return 3;
@@ -371,7 +371,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
                 return 75;
             return 0;
         }
-        else if (x >= (Screen.width * 388 / 800) && x < (Screen.width * 478 / 800))
+        else if (x >= (Screen.width * 402.7f / 800f) && x < (Screen.width * 496.9f / 800f))
         {
             if (y >= (Screen.width * 907.85f / 800f))
                 return 4;
@@ -395,7 +395,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
                 return 76;
             return 0;
         }
-        else if (x >= (Screen.width * 478 / 800) && x < (Screen.width * 568 / 800))
+        else if (x >= (Screen.width * 496.9f / 800f) && x < (Screen.width * 591.1f / 800f))
         {
             if (y >= (Screen.width * 907.85f / 800f))
                 return 5;
@@ -419,7 +419,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
                 return 77;
             return 0;
         }
-        else if (x >= (Screen.width * 568 / 800) && x < (Screen.width * 658 / 800))
+        else if (x >= (Screen.width * 591.1f / 800f) && x < (Screen.width * 685.3f / 800f))
         {
             if (y >= (Screen.width * 907.85f / 800f))
                 return 6;
@@ -443,7 +443,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
                 return 78;
             return 0;
         }
-        else if (x >= (Screen.width * 658 / 800) && x < (Screen.width * 748 / 800))
+        else if (x >= (Screen.width * 685.3f / 800f) && x < (Screen.width * 779.5f / 800f))
         {
             if (y >= (Screen.width * 907.85f / 800f))
                 return 7;

@@ -93,6 +93,10 @@ public class GameTests
         Assert.Equal(8, GameObject.Find("gecici").transform.Cast<Transform>().Count());
         Example.RunFrames();
         Assert.Empty(GameObject.Find("gecici").transform);
+        // A drop lands on the cell under it, out to the cell's right edge.
+        DropZone dropzone = Find<DropZone>("IstakaPanel");
+        Assert.Equal((62, 79), (dropzone.hangikolonabirakildi(Example.Centre(62).x + 40, Example.Centre(62).y),
+            dropzone.hangikolonabirakildi(Example.Centre(79).x + 40, Example.Centre(79).y)));
     }
 
     [Fact]
