@@ -8,13 +8,6 @@ public class YuksekSkor : MonoBehaviour
 {
     public void Awake()
     {
-        Social.localUser.Authenticate((bool success) =>
-        {
-            if (success)
-                Debug.Log("You've successfully logged in");
-            else
-                Debug.Log("Login failed for some reason");
-        });
         // Default configuration with no extra options.
         PlayGamesClientConfiguration config = new PlayGamesClientConfiguration.Builder().Build();
 
@@ -23,6 +16,13 @@ public class YuksekSkor : MonoBehaviour
         PlayGamesPlatform.DebugLogEnabled = true;
         // After Activate, Social calls in this class go through Google Play Games.
         PlayGamesPlatform.Activate();
+        Social.localUser.Authenticate((bool success) =>
+        {
+            if (success)
+                Debug.Log("You've successfully logged in");
+            else
+                Debug.Log("Login failed for some reason");
+        });
 
     }
     // Update is called once per frame

@@ -1,5 +1,6 @@
 // Stand-in for the Google Play Games plugin and its sign-in and leaderboard service, not the
-// plugin: the local player always signs in, and scores are kept in memory.
+// plugin: the local player always signs in, and the scores a signed-in player posts are kept in
+// memory.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,21 +32,25 @@ namespace GooglePlayGames
     {
         static PlayGamesPlatform instance;
         public static bool DebugLogEnabled;
+        bool signedIn;
 
         /// <summary>
         /// The scores reported, under each leaderboard's id.
         /// </summary>
         public static readonly Dictionary<string, List<long>> scores = new Dictionary<string, List<long>>();
 
+        /// <summary>
+        /// Starts a new client, signed out, with this configuration.
+        /// </summary>
         public static void InitializeInstance(PlayGamesClientConfiguration configuration)
         {
-            if (instance == null)
-                instance = new PlayGamesPlatform();
+            instance = new PlayGamesPlatform();
         }
 
         public static PlayGamesPlatform Activate()
         {
-            InitializeInstance(null);
+            if (instance == null)
+                InitializeInstance(null);
             Social.Active = instance;
             return instance;
         }
@@ -56,11 +61,17 @@ namespace GooglePlayGames
         {
             if (DebugLogEnabled)
                 Debug.Log("Play Games: signed in as the local player");
+            signedIn = true;
             callback(true);
         }
 
         public void ReportScore(long score, string board, Action<bool> callback)
         {
+            if (!signedIn)
+            {
+                callback(false);
+                return;
+            }
             if (!scores.ContainsKey(board))
                 scores[board] = new List<long>();
             scores[board].Add(score);
