@@ -192,6 +192,11 @@ public class YapayZeka : MonoBehaviour
 		realtime.hamlegelen (PlayerPrefs.GetInt ("rakipid"), realtime.hamlesimetri (kolon), realtime.hamlesimetri (oncekikolon));
 		dropzone.RakipDonusturBot (kolon);
 		tasdurum.skorguncelle ();
+		// A move that fills the board or takes the player's last piece leaves the player no move, so
+		// the hand ends here, won as when the bot has no move.
+		if (tasdurum.oyunbitiyormu ()) {
+			realtime.elbittigelen (tasdurum.tassayisi (PhotonNetwork.player.ID) < tasdurum.tassayisi (PlayerPrefs.GetInt ("rakipid")) ? PlayerPrefs.GetInt ("rakipid") : PhotonNetwork.player.ID);
+		}
 	}
 	/// <summary>
 	/// Free slots at distance 1, 2, 3, 1000 or 1200 from kolonsayi, as a '|' list. This is the

@@ -142,7 +142,7 @@ public class GameTests
     public void BotPlaysASecondLaterAndTurnsYourPiecesRed()
     {
         Example.Load(false);
-        Lay(72, 1, 56, 2);
+        Lay(72, 1, 56, 2, 79, 1);
         Example.Drag(72, 73);
         EngineLoop.Frame();
         Assert.Equal(('.', '.'), (At(64), At(65)));
@@ -151,7 +151,7 @@ public class GameTests
         Assert.Equal("R.", new string(new[] { At(64), At(65) }.OrderByDescending(c => c).ToArray()));
         Assert.Equal(('R', 'R', 'R'), (At(56), At(72), At(73)));
         Assert.False(GameObject.Find("72").GetComponent<Draggable>().enabled);
-        Assert.Equal(("0", "4", 1), (Text("mevcuttas1"), Text("mevcuttas2"), Turn()));
+        Assert.Equal(("1", "4", 1), (Text("mevcuttas1"), Text("mevcuttas2"), Turn()));
     }
 
     [Fact]
@@ -163,6 +163,12 @@ public class GameTests
         Example.RunFrames();
         Assert.Equal("Kazandın!", Text("uyarimesaji"));
         Assert.Equal(('.', '.'), (At(9), At(18)));
+        AssertStartingHand();
+        // So does the bot's move that takes your last pieces.
+        Lay(72, 1, 56, 2);
+        Example.Drag(72, 73);
+        Example.RunFrames();
+        Assert.Equal("Kaybettin!", Text("uyarimesaji"));
         AssertStartingHand();
     }
 
