@@ -51,8 +51,8 @@ public class Draggable : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDra
         }
         
         dropzone.OynanabilirAlan(hangikolonunustunde);
-        oncekidikey = dropzone.bulundugusutun(hangikolonunustunde);
-        oncekiyatay = dropzone.bulundugusatir(hangikolonunustunde);
+        oncekidikey = dropzone.bulundugusatir(hangikolonunustunde);
+        oncekiyatay = dropzone.bulundugusutun(hangikolonunustunde);
         
         oncekikolonno = hangikolonunustunde;
        
@@ -93,8 +93,8 @@ public class Draggable : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDra
             return;
         }
         int hangikolonabirakildi = dropzone.hangikolonabirakildi(transform.position.x, transform.position.y);
-        dikey = dropzone.bulundugusutun(hangikolonabirakildi);
-        yatay = dropzone.bulundugusatir(hangikolonabirakildi);
+        dikey = dropzone.bulundugusatir(hangikolonabirakildi);
+        yatay = dropzone.bulundugusutun(hangikolonabirakildi);
         
         if (kullanicidurum.oyunsirasikimde != PhotonNetwork.player.ID)
         {

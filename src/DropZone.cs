@@ -183,16 +183,16 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
             Debug.Log("xx");
             //oyuncu yeşil
             tasrengi = ("yesilplayer");
-            gecici = Instantiate(tas, new Vector2(Screen.width * 73 / 800 + bulundugusatir(kolonno) * (Screen.width * 94.2f / 800f),
-                (float)Screen.width * ((949f) - (bulundugusutun(kolonno) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
+            gecici = Instantiate(tas, new Vector2(Screen.width * 73 / 800 + bulundugusutun(kolonno) * (Screen.width * 94.2f / 800f),
+                (float)Screen.width * ((949f) - (bulundugusatir(kolonno) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
         }
         else if (tasdurum.tasdurumu[kolonno] == PlayerPrefs.GetInt("rakipid"))
         {
             Debug.Log("yy");
             //oyuncu kırmızı
             tasrengi = ("kirmiziplayer");
-            gecici = Instantiate(tassuruklenemez, new Vector2(Screen.width * 73 / 800 + bulundugusatir(kolonno) * (Screen.width * 94.2f / 800f),
-                (float)Screen.width * ((949f) - (bulundugusutun(kolonno) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
+            gecici = Instantiate(tassuruklenemez, new Vector2(Screen.width * 73 / 800 + bulundugusutun(kolonno) * (Screen.width * 94.2f / 800f),
+                (float)Screen.width * ((949f) - (bulundugusatir(kolonno) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
 
         }
         else
@@ -209,8 +209,8 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         gecici.transform.localScale = new Vector3(1, 1, 1);
         Debug.Log("i=" + kolonno);
         slotlar[kolonno] = gecici.transform;
-        slotlar[kolonno].position = new Vector2(Screen.width * 73 / 800 + bulundugusatir(kolonno) * (Screen.width * 94.2f / 800f),
-                (float)Screen.width * ((949f) - (bulundugusutun(kolonno) * 82.3f)) / 800f);
+        slotlar[kolonno].position = new Vector2(Screen.width * 73 / 800 + bulundugusutun(kolonno) * (Screen.width * 94.2f / 800f),
+                (float)Screen.width * ((949f) - (bulundugusatir(kolonno) * 82.3f)) / 800f);
         slotlar[kolonno].name = string.Empty + kolonno;
         hangikolondahangitas[kolonno] = kolonno;
         slotposition[kolonno] = true;
@@ -547,7 +547,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
             int uzaklik = ikikolonarasiuzaklik(i, kolonsayi);
             if (uzaklik == 1 || uzaklik == 2 || uzaklik == 3 || uzaklik == 1000 || uzaklik == 1200)
             {
-                gecici = Instantiate(oynanabilir, new Vector2(Screen.width * 73 / 800 + (bulundugusatir(i) * (Screen.width * 94.2f / 800f)), (float)Screen.width * (949f - (bulundugusutun(i) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
+                gecici = Instantiate(oynanabilir, new Vector2(Screen.width * 73 / 800 + (bulundugusutun(i) * (Screen.width * 94.2f / 800f)), (float)Screen.width * (949f - (bulundugusatir(i) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
                 gecici.transform.parent = GameObject.Find("gecici").transform;
                 gecici.transform.localScale = new Vector3(1, 1, 1);
             }
@@ -565,13 +565,13 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         // Horizontal gap in pixels, divided by a width fraction close to one cell's horizontal
         // spacing and rounded up, so the result is a step count along the row. Screen.width
         // cancels out, so the count does not depend on resolution.
-        kolonarasiuzaklik1 = Mathf.CeilToInt(Mathf.Abs(Screen.width * 73 / 800 + bulundugusatir(kolon1) * (Screen.width * 94.2f / 800f) -
-            (Screen.width * 73 / 800 + bulundugusatir(kolon2) * (Screen.width * 94.2f / 800f))) / ((float)Screen.width * 39.68f / 337f));
+        kolonarasiuzaklik1 = Mathf.CeilToInt(Mathf.Abs(Screen.width * 73 / 800 + bulundugusutun(kolon1) * (Screen.width * 94.2f / 800f) -
+            (Screen.width * 73 / 800 + bulundugusutun(kolon2) * (Screen.width * 94.2f / 800f))) / ((float)Screen.width * 39.68f / 337f));
 
         int kolonarasiuzaklik2;
         // Same for the vertical gap, using a divisor close to the 82.3/800 row spacing.
-        kolonarasiuzaklik2 = Mathf.CeilToInt(Mathf.Abs(((float)Screen.width * (949f - (bulundugusutun(kolon1) * 82.3f)) / 800f) -
-            ((float)Screen.width * (949f - (bulundugusutun(kolon2) * 82.3f)) / 800f)) / ((float)Screen.width * 34.66f / 337f));
+        kolonarasiuzaklik2 = Mathf.CeilToInt(Mathf.Abs(((float)Screen.width * (949f - (bulundugusatir(kolon1) * 82.3f)) / 800f) -
+            ((float)Screen.width * (949f - (bulundugusatir(kolon2) * 82.3f)) / 800f)) / ((float)Screen.width * 34.66f / 337f));
 
         // These axis pairs are replaced so the sum becomes 1000 (for (3,3), (2,3) and (3,2)) or
         // 1200 (for (2,2)). Callers test for those sums to treat those diagonal offsets
@@ -602,124 +602,123 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         return kolonarasiuzaklik1 + kolonarasiuzaklik2;
     }
     /// <summary>
-    /// Returns the position within an 8-cell row (index % 8). Despite the name, this is the
-    /// horizontal coordinate. For example, 19 gives 3. Indices of 80 or above give 0, and negative
-    /// indices are returned unchanged.
+    /// Returns the column number, the position within an 8-cell row (index % 8). For example, 19
+    /// gives 3. Indices of 80 or above give 0, and negative indices are returned unchanged.
     /// </summary>
-    public int bulundugusatir(int kolonsayi)
+    public int bulundugusutun(int kolonsayi)
     {
-        int satir = 0;
         int sutun = 0;
+        int satir = 0;
         if (kolonsayi < 8)
         {
-            satir = kolonsayi;
-            sutun = 0;
+            sutun = kolonsayi;
+            satir = 0;
         }
         else if (kolonsayi < 16)
         {
-            satir = kolonsayi - 8;
-            sutun = 1;
+            sutun = kolonsayi - 8;
+            satir = 1;
         }
         else if (kolonsayi < 24)
         {
-            satir = kolonsayi - 16;
-            sutun = 2;
+            sutun = kolonsayi - 16;
+            satir = 2;
         }
         else if (kolonsayi < 32)
         {
-            satir = kolonsayi - 24;
-            sutun = 3;
+            sutun = kolonsayi - 24;
+            satir = 3;
         }
         else if (kolonsayi < 40)
         {
-            satir = kolonsayi - 32;
-            sutun = 4;
+            sutun = kolonsayi - 32;
+            satir = 4;
         }
         else if (kolonsayi < 48)
         {
-            satir = kolonsayi - 40;
-            sutun = 5;
+            sutun = kolonsayi - 40;
+            satir = 5;
         }
         else if (kolonsayi < 56)
         {
-            satir = kolonsayi - 48;
-            sutun = 6;
+            sutun = kolonsayi - 48;
+            satir = 6;
         }
         else if (kolonsayi < 64)
         {
-            satir = kolonsayi - 56;
-            sutun = 7;
+            sutun = kolonsayi - 56;
+            satir = 7;
         }
         else if (kolonsayi < 72)
         {
-            satir = kolonsayi - 64;
-            sutun = 8;
+            sutun = kolonsayi - 64;
+            satir = 8;
         }
         else if (kolonsayi < 80)
         {
-            satir = kolonsayi - 72;
-            sutun = 9;
+            sutun = kolonsayi - 72;
+            satir = 9;
         }
-        return satir;
+        return sutun;
     }
     /// <summary>
     /// Returns the row number (index / 8), 0 at the top. For example, 19 gives 2. Indices of 80 or
     /// above give 0.
     /// </summary>
-    public int bulundugusutun(int kolonsayi)
+    public int bulundugusatir(int kolonsayi)
     {
-        int satir = 0;
         int sutun = 0;
+        int satir = 0;
         if (kolonsayi < 8)
         {
-            satir = kolonsayi;
-            sutun = 0;
+            sutun = kolonsayi;
+            satir = 0;
         }
         else if (kolonsayi < 16)
         {
-            satir = kolonsayi - 8;
-            sutun = 1;
+            sutun = kolonsayi - 8;
+            satir = 1;
         }
         else if (kolonsayi < 24)
         {
-            satir = kolonsayi - 16;
-            sutun = 2;
+            sutun = kolonsayi - 16;
+            satir = 2;
         }
         else if (kolonsayi < 32)
         {
-            satir = kolonsayi - 24;
-            sutun = 3;
+            sutun = kolonsayi - 24;
+            satir = 3;
         }
         else if (kolonsayi < 40)
         {
-            satir = kolonsayi - 32;
-            sutun = 4;
+            sutun = kolonsayi - 32;
+            satir = 4;
         }
         else if (kolonsayi < 48)
         {
-            satir = kolonsayi - 40;
-            sutun = 5;
+            sutun = kolonsayi - 40;
+            satir = 5;
         }
         else if (kolonsayi < 56)
         {
-            satir = kolonsayi - 48;
-            sutun = 6;
+            sutun = kolonsayi - 48;
+            satir = 6;
         }
         else if (kolonsayi < 64)
         {
-            satir = kolonsayi - 56;
-            sutun = 7;
+            sutun = kolonsayi - 56;
+            satir = 7;
         }
         else if (kolonsayi < 72)
         {
-            satir = kolonsayi - 64;
-            sutun = 8;
+            sutun = kolonsayi - 64;
+            satir = 8;
         }
         else if (kolonsayi < 80)
         {
-            satir = kolonsayi - 72;
-            sutun = 9;
+            sutun = kolonsayi - 72;
+            satir = 9;
         }
-        return sutun;
+        return satir;
     }
 }
