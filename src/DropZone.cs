@@ -124,13 +124,13 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
                 tasrengi = ("yesilplayer");
                 // This spawn position uses integer math. The piece is moved to the exact cell
                 // position further down, so only that later position matters.
-                gecici = Instantiate(tas, new Vector2((float)(Screen.width * 85 / 800 + sira * (Screen.width * 90 / 800)), Screen.width * artis / 800f), Quaternion.identity) as GameObject;
+                gecici = Instantiate(tas, new Vector2(Screen.width * 85 / 800 + sira * (Screen.width * 90 / 800), Screen.width * artis / 800f), Quaternion.identity) as GameObject;
             }
             else if (tasdurum.tasdurumu[i] == PlayerPrefs.GetInt("rakipid"))
             {
                 //oyuncu kırmızı
                 tasrengi = ("kirmiziplayer");
-                gecici = Instantiate(tassuruklenemez, new Vector2((float)(Screen.width * 85 / 800 + sira * (Screen.width * 90 / 800)), Screen.width * artis / 800f), Quaternion.identity) as GameObject;
+                gecici = Instantiate(tassuruklenemez, new Vector2(Screen.width * 85 / 800 + sira * (Screen.width * 90 / 800), Screen.width * artis / 800f), Quaternion.identity) as GameObject;
 
             }
             else
@@ -184,7 +184,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
             //oyuncu yeşil
             tasrengi = ("yesilplayer");
             gecici = Instantiate(tas, new Vector2(Screen.width * 73 / 800 + bulundugusutun(kolonno) * (Screen.width * 94.2f / 800f),
-                (float)Screen.width * ((949f) - (bulundugusatir(kolonno) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
+                Screen.width * (949f - (bulundugusatir(kolonno) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
         }
         else if (tasdurum.tasdurumu[kolonno] == PlayerPrefs.GetInt("rakipid"))
         {
@@ -192,7 +192,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
             //oyuncu kırmızı
             tasrengi = ("kirmiziplayer");
             gecici = Instantiate(tassuruklenemez, new Vector2(Screen.width * 73 / 800 + bulundugusutun(kolonno) * (Screen.width * 94.2f / 800f),
-                (float)Screen.width * ((949f) - (bulundugusatir(kolonno) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
+                Screen.width * (949f - (bulundugusatir(kolonno) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
 
         }
         else
@@ -210,7 +210,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         Debug.Log("i=" + kolonno);
         slotlar[kolonno] = gecici.transform;
         slotlar[kolonno].position = new Vector2(Screen.width * 73 / 800 + bulundugusutun(kolonno) * (Screen.width * 94.2f / 800f),
-                (float)Screen.width * ((949f) - (bulundugusatir(kolonno) * 82.3f)) / 800f);
+                Screen.width * (949f - (bulundugusatir(kolonno) * 82.3f)) / 800f);
         slotlar[kolonno].name = string.Empty + kolonno;
         hangikolondahangitas[kolonno] = kolonno;
         slotposition[kolonno] = true;
@@ -547,7 +547,7 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
             int uzaklik = ikikolonarasiuzaklik(i, kolonsayi);
             if (uzaklik == 1 || uzaklik == 2 || uzaklik == 3 || uzaklik == 1000 || uzaklik == 1200)
             {
-                gecici = Instantiate(oynanabilir, new Vector2(Screen.width * 73 / 800 + (bulundugusutun(i) * (Screen.width * 94.2f / 800f)), (float)Screen.width * (949f - (bulundugusatir(i) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
+                gecici = Instantiate(oynanabilir, new Vector2(Screen.width * 73 / 800 + (bulundugusutun(i) * (Screen.width * 94.2f / 800f)), Screen.width * (949f - (bulundugusatir(i) * 82.3f)) / 800f), Quaternion.identity) as GameObject;
                 gecici.transform.parent = GameObject.Find("gecici").transform;
                 gecici.transform.localScale = new Vector3(1, 1, 1);
             }
@@ -566,12 +566,12 @@ public class DropZone : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
         // spacing and rounded up, so the result is a step count along the row. Screen.width
         // cancels out, so the count does not depend on resolution.
         kolonarasiuzaklik1 = Mathf.CeilToInt(Mathf.Abs(Screen.width * 73 / 800 + bulundugusutun(kolon1) * (Screen.width * 94.2f / 800f) -
-            (Screen.width * 73 / 800 + bulundugusutun(kolon2) * (Screen.width * 94.2f / 800f))) / ((float)Screen.width * 39.68f / 337f));
+            (Screen.width * 73 / 800 + bulundugusutun(kolon2) * (Screen.width * 94.2f / 800f))) / (Screen.width * 39.68f / 337f));
 
         int kolonarasiuzaklik2;
         // Same for the vertical gap, using a divisor close to the 82.3/800 row spacing.
-        kolonarasiuzaklik2 = Mathf.CeilToInt(Mathf.Abs(((float)Screen.width * (949f - (bulundugusatir(kolon1) * 82.3f)) / 800f) -
-            ((float)Screen.width * (949f - (bulundugusatir(kolon2) * 82.3f)) / 800f)) / ((float)Screen.width * 34.66f / 337f));
+        kolonarasiuzaklik2 = Mathf.CeilToInt(Mathf.Abs((Screen.width * (949f - (bulundugusatir(kolon1) * 82.3f)) / 800f) -
+            (Screen.width * (949f - (bulundugusatir(kolon2) * 82.3f)) / 800f)) / (Screen.width * 34.66f / 337f));
 
         // These axis pairs are replaced so the sum becomes 1000 (for (3,3), (2,3) and (3,2)) or
         // 1200 (for (2,2)). Callers test for those sums to treat those diagonal offsets
