@@ -79,8 +79,8 @@ public class Draggable : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDra
     {
         // Children of gecici are destroyed on every drop, accepted or not, even when it is not
         // this player's turn.
-        Transform oynaaan = GameObject.Find("gecici").transform;
-        foreach (Transform child in oynaaan)
+        Transform gecici = GameObject.Find("gecici").transform;
+        foreach (Transform child in gecici)
         {
             Destroy(child.gameObject);
         }

@@ -86,8 +86,8 @@ public class YapayZeka : MonoBehaviour
 	{
 		// Pieces and targets are shuffled first, so equal contact counts fall to a random
 		// candidate.
-		string[] oyunczuoynanabilirtaslar = taslarikaristir (rakipoynanabilirtaslar).Split ('|');
-		foreach (string kolonsay in oyunczuoynanabilirtaslar) 
+		string[] oyuncuoynanabilirtaslar = taslarikaristir (rakipoynanabilirtaslar).Split ('|');
+		foreach (string kolonsay in oyuncuoynanabilirtaslar) 
 		{
 			Debug.Log ("Oyuncu tasid=" + kolonsay);
 			if (kolonsay != string.Empty) {
@@ -96,22 +96,22 @@ public class YapayZeka : MonoBehaviour
 					Debug.Log (kolonsay + "nolu tasin oynayacağı kolon" + a);
 					if (a != string.Empty) {
 						string[] degerler = taslarikaristir (OynanabilirKolonlarRakipTaslaBirlikte (int.Parse (a))).Split ('|');
-						int bulunantemtassayisi = 0;
+						int bulunantemastassayisi = 0;
 						foreach (string temastasid in degerler) {
 							if (temastasid != string.Empty) {
 								// Only occupied slots held by the local player count as contact.
 								// Free neighbours are listed but not counted.
 								if (dropzone.slotposition [int.Parse (temastasid)] == true && tasdurum.tasdurumu [int.Parse (temastasid)] == PhotonNetwork.player.ID) {
 									Debug.Log ("Rakiple temas bulundu--------------------------" + a + "," + temastasid);
-									bulunantemtassayisi++;
+									bulunantemastassayisi++;
 								}
 							}
 						}
-						Debug.Log (rakipleencoktemassayisi + "--" + bulunantemtassayisi);
+						Debug.Log (rakipleencoktemassayisi + "--" + bulunantemastassayisi);
 						// A count of 0 never beats the starting 0, so a target with no contact is
 						// never chosen here. Among equal counts the first one found is kept.
-						if (rakipleencoktemassayisi < bulunantemtassayisi) {
-							rakipleencoktemassayisi = bulunantemtassayisi;
+						if (rakipleencoktemassayisi < bulunantemastassayisi) {
+							rakipleencoktemassayisi = bulunantemastassayisi;
 							rakipleencoktemasedenkolon = int.Parse (a);
 							rakipleencoktemasedenkolononcesi = int.Parse (kolonsay);
 							Debug.Log ("temas sayisi öncekinden çok");
@@ -124,48 +124,48 @@ public class YapayZeka : MonoBehaviour
 		if (rakipleencoktemasedenkolon == -1) 
 		{
 			Debug.Log ("TEMASSS YOKKKKKKKKKKKKKKKKKKKKK");
-			string[] oyunczuoynanabilirtaslar1 = taslarikaristir (rakipoynanabilirtaslar).Split ('|');
-			bool bulunduturbirari = false;
-			foreach (string ilktasid in oyunczuoynanabilirtaslar1) {
+			string[] oyuncuoynanabilirtaslar1 = taslarikaristir (rakipoynanabilirtaslar).Split ('|');
+			bool bulundubiradim = false;
+			foreach (string ilktasid in oyuncuoynanabilirtaslar1) {
 				if (ilktasid != string.Empty) {
 					string oynanabilirkolonlarimiz11 = OynanabilirKolonlarBirAdim (int.Parse (ilktasid));
 					if (oynanabilirkolonlarimiz11 != string.Empty) {
 						string[] oynanabilirkolonlarimiz1 = taslarikaristir (oynanabilirkolonlarimiz11).Split ('|');
 						foreach (string a1 in oynanabilirkolonlarimiz1) {
 							if (a1 != string.Empty) {
-								bulunduturbirari = true;
+								bulundubiradim = true;
 								hamleyap (int.Parse (ilktasid), int.Parse (a1), 0);
 								break;
 							}
 						}
 					}
-					if (bulunduturbirari) {
+					if (bulundubiradim) {
 						break;
 					}
 				}
 			}
-			if (!bulunduturbirari) {
-				string[] oyunczuoynanabilirtaslar2 = taslarikaristir (rakipoynanabilirtaslar).Split ('|');
-				bool bulundurikiadim = false;
-				foreach (string kolonsay12 in oyunczuoynanabilirtaslar2) {
+			if (!bulundubiradim) {
+				string[] oyuncuoynanabilirtaslar2 = taslarikaristir (rakipoynanabilirtaslar).Split ('|');
+				bool bulunduikiadim = false;
+				foreach (string kolonsay12 in oyuncuoynanabilirtaslar2) {
 					if (kolonsay12 != string.Empty) {
 						string oynanabilirkolonlarimiz12 = OynanabilirKolonlarikiAdim (int.Parse (kolonsay12));
 						if (oynanabilirkolonlarimiz12 != string.Empty) {
 							string[] oynanabilirkolonlarimiz2 = taslarikaristir (oynanabilirkolonlarimiz12).Split ('|');
 							foreach (string a2 in oynanabilirkolonlarimiz2) {
 								if (a2 != string.Empty) {
-									bulundurikiadim = true;
+									bulunduikiadim = true;
 									hamleyap (int.Parse (kolonsay12), int.Parse (a2), 1);
 									break;
 								}
 							}
 						}
-						if (bulundurikiadim) {
+						if (bulunduikiadim) {
 							break;
 						}
 					}
 				}
-				if (!bulundurikiadim) {
+				if (!bulunduikiadim) {
 					//işlem yok kaybet yada kazan
 					if (int.Parse (GameObject.Find ("mevcuttas1").GetComponent<Text> ().text) < int.Parse (GameObject.Find ("mevcuttas2").GetComponent<Text> ().text)) {
 						realtime.elbittigelen (PlayerPrefs.GetInt ("rakipid"));
@@ -208,8 +208,8 @@ public class YapayZeka : MonoBehaviour
 		int kactaneklendi = 0;
 		for (int i=0;i<80;i++)
 		{
-			int ikikolonarasitemasvarmi = dropzone.ikikolonarasiuzaklik(i, kolonsayi);
-			if ( ikikolonarasitemasvarmi==1 || ikikolonarasitemasvarmi==2 ||ikikolonarasitemasvarmi==3 || ikikolonarasitemasvarmi==1000||ikikolonarasitemasvarmi==1200 )
+			int uzaklik = dropzone.ikikolonarasiuzaklik(i, kolonsayi);
+			if ( uzaklik==1 || uzaklik==2 ||uzaklik==3 || uzaklik==1000||uzaklik==1200 )
 			{
 				if (dropzone.slotposition [i] == false) {
 					if (kactaneklendi == 0) 
@@ -234,8 +234,8 @@ public class YapayZeka : MonoBehaviour
 		int kactaneklendi = 0;
 		for (int i=0;i<80;i++)
 		{
-			int ikikolonarasitemasvarmi = dropzone.ikikolonarasiuzaklik(i, kolonsayi);
-			if ( ikikolonarasitemasvarmi==1 || ikikolonarasitemasvarmi==2 || ikikolonarasitemasvarmi==1200 )
+			int uzaklik = dropzone.ikikolonarasiuzaklik(i, kolonsayi);
+			if ( uzaklik==1 || uzaklik==2 || uzaklik==1200 )
 			{
 				if (dropzone.slotposition [i] == false || tasdurum.tasdurumu[i]==PhotonNetwork.player.ID) {
 					if (kactaneklendi == 0) 
@@ -262,8 +262,8 @@ public class YapayZeka : MonoBehaviour
 		for (int i=0;i<80;i++)
 		{
 			
-			int ikikolonarasitemasvarmi = dropzone.ikikolonarasiuzaklik(i, kolonsayi);
-			if ( ikikolonarasitemasvarmi==1 || ikikolonarasitemasvarmi==2 || ikikolonarasitemasvarmi==1200 )
+			int uzaklik = dropzone.ikikolonarasiuzaklik(i, kolonsayi);
+			if ( uzaklik==1 || uzaklik==2 || uzaklik==1200 )
 			{
 				if (dropzone.slotposition [i] == false) {
 					if (kactaneklendi == 0) 
@@ -289,8 +289,8 @@ public class YapayZeka : MonoBehaviour
 		for (int i=0;i<80;i++)
 		{
 			
-			int ikikolonarasitemasvarmi = dropzone.ikikolonarasiuzaklik(i, kolonsayi);
-			if ( ikikolonarasitemasvarmi==3 || ikikolonarasitemasvarmi==1000 )
+			int uzaklik = dropzone.ikikolonarasiuzaklik(i, kolonsayi);
+			if ( uzaklik==3 || uzaklik==1000 )
 			{
 				if (dropzone.slotposition [i] == false) {
 					if (kactaneklendi == 0) 
@@ -313,13 +313,13 @@ public class YapayZeka : MonoBehaviour
 	/// </summary>
 	public string taslarikaristir (string gelen)
 	{
-		string[] gelenleraglar = gelen.Split ('|');
+		string[] gelenler = gelen.Split ('|');
         deger0 = "";
         deger1 = "";
         deger2 = "";
         deger3 = "";
         deger4 = "";
-		foreach (string a in gelenleraglar) {
+		foreach (string a in gelenler) {
 			
 			int random = UnityEngine.Random.Range (0, 5);
 
