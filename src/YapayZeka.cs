@@ -20,7 +20,6 @@ public class YapayZeka : MonoBehaviour
 		tasdurum = GameObject.Find ("_TasDurum").GetComponent<TasDurum> ();
 		dropzone = GameObject.Find ("IstakaPanel").GetComponent<DropZone> ();
 		realtime = GameObject.Find ("_RealTime").GetComponent<RealTime> ();
-		string[] tasbul = taslarikaristir (string.Empty).Split ('|');
     }
 
 	/// <summary>
@@ -340,11 +339,9 @@ public class YapayZeka : MonoBehaviour
 				deger4 = deger4 + "|" + a;
 			} 
 		}
-		string hepsi = string.Empty;
-        hepsi = deger0 + deger1 + deger2 + deger3 + deger4;
+		string hepsi = deger0 + deger1 + deger2 + deger3 + deger4;
 		// Split always returns at least one item, so hepsi starts with '|' and removing it is
 		// safe. An empty input comes back empty.
-		hepsi = (hepsi.Substring(1,hepsi.Length-1));
-		return hepsi;
+		return hepsi.Substring(1,hepsi.Length-1);
 	}
 }
