@@ -42,7 +42,7 @@ public class YuksekSkor : MonoBehaviour
 	}
 	public void skoryolla ()
 	{
-		Social.ReportScore(12345, "YOUR_LEADERBOARD_ID", (bool success) => {
+		Social.ReportScore(12345, mygame.GPGSIDs.leaderboard_high_scores, (bool success) => {
 				});
 	}
 }
